@@ -1,0 +1,138 @@
+using UnityEngine;
+using GoogleMobileAds.Api;
+
+public class AdManager : MonoBehaviour
+{
+    private static AdManager instance = null;
+    private InterstitialAd interstitial;
+    private BannerView bannerView;
+    public string adMobId;
+    public string[] Admobeinter;
+    public delegate void VideoWatched();
+    public static event VideoWatched OnVideoWatched;
+    public static AdManager Instance
+    {
+
+        get
+        {
+            if (instance == null)
+            {
+                instance = new AdManager();
+            }
+            return instance;
+        }
+    }
+    void Awake()
+    {
+        LoadInterstial(0);
+        RegisterAdMobEvents();
+        if (instance == null)
+        {
+            //If I am the first instance, make me the Singleton
+            instance = this;
+
+            DontDestroyOnLoad(this);
+        }
+        else
+        {
+            //If a Singleton already exists and you find
+            //another reference in scene, destroy it!
+            if (this != instance)
+                Destroy(this.gameObject);
+        }
+    }
+    // Use this for initialization
+    void Start()
+    {
+        AppLovin.SetSdkKey("YOUR_APPLOVIN_SDK_KEY");
+        AppLovin.InitializeSdk();
+        AppLovin.PreloadInterstitial();
+        AppLovin.LoadRewardedInterstitial();
+    }
+    public void LoadInterstial(int k)
+    {
+        interstitial = new InterstitialAd(Admobeinter[k]);
+        print("Interstitial - " + Admobeinter[k]);
+        AdRequest request = new AdRequest.Builder().Build();
+        interstitial.LoadAd(request);
+    }
+    private void RegisterAdMobEvents()
+    {
+        // Called when an ad request has successfully loaded.
+        interstitial.AdLoaded += AdMobEventHandler.HandleAdLoaded;
+        // Called when an ad request failed to load.
+        interstitial.AdFailedToLoad += AdMobEventHandler.HandleAdFailedToLoad;
+        interstitial.AdOpened += AdMobEventHandler.HandleAdOpened;
+        interstitial.AdClosing += AdMobEventHandler.HandleAdClosing;
+        // Called when the ad is closed.
+        interstitial.AdClosed += AdMobEventHandler.HandleAdClosed;
+        // Called when the ad click caused the user to leave the application.
+        interstitial.AdLeftApplication += AdMobEventHandler.HandleAdLeftApplication;
+    }
+
+    public void ShowAdMobBanner()
+    {
+        bannerView.Show();
+    }
+
+    public void HideAdMobBanner()
+    {
+        bannerView.Hide();
+        bannerView.Destroy();
+    }
+
+    public void ShowAdMobInterstitial()
+    {
+        interstitial.Show();
+        LoadInterstial(MenuManager.Instance.adid);
+
+    }
+    public void showApplovin()
+    {
+        AppLovin.ShowInterstitial();
+    }
+    public void showApplovinRewardedVideo()
+    {
+        AppLovin.ShowRewardedInterstitial();
+    }
+
+    private void onModuleLoaded(string placement)
+    {
+        print("Ad successfully loaded");
+
+    }
+
+    private void onModuleClosed(string placement)
+    {LoadInterstial(0);
+     }
+
+    private void onModuleFailed(string placement, string error, bool cached)
+    {
+        if (cached)
+        {
+            print("Ad failed to cache");
+        }
+        else
+        {
+            print("Ad failed to load");
+        }
+
+    }
+    private void onModuleCached(string placement)
+    {
+        print("Ad successfully cached");
+    }
+    private void onMediaFinished(bool viewCompleted)
+    {
+        if (viewCompleted == true)
+        {
+            OnVideoWatched.Invoke();
+			Debug.Log("watch video success");
+            }
+        else
+        {
+           
+            
+        }
+    }
+}
