@@ -44,6 +44,7 @@ public class AdManager : MonoBehaviour
     // Use this for initialization
     void Start()
     {
+        AppLovin.SetUnityAdListener(gameObject.name);
         AppLovin.SetSdkKey("YOUR_APPLOVIN_SDK_KEY");
         AppLovin.InitializeSdk();
         AppLovin.PreloadInterstitial();
@@ -72,6 +73,8 @@ public class AdManager : MonoBehaviour
 
     public void ShowAdMobBanner()
     {
+        bannerView = new BannerView(adMobId, AdSize.Banner, AdPosition.Bottom);
+        bannerView.LoadAd(new AdRequest.Builder().Build());
         bannerView.Show();
     }
 
@@ -94,6 +97,15 @@ public class AdManager : MonoBehaviour
     public void showApplovinRewardedVideo()
     {
         AppLovin.ShowRewardedInterstitial();
+    }
+
+    private void onAppLovinEventReceived(string ev)
+    {
+        if (ev == "LOADEDINTER") onModuleLoaded(ev);
+        if (ev == "LOADEDREWARDED") onModuleCached(ev);
+        if (ev == "HIDDENINTER" || ev == "HIDDENREWARDED") onModuleClosed(ev);
+        if (ev == "LOADINTERFAILED" || ev == "LOADREWARDEDFAILED") onModuleFailed(ev, ev, false);
+        if (ev == "REWARDAPPROVEDINFO") onMediaFinished(true);
     }
 
     private void onModuleLoaded(string placement)

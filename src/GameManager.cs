@@ -38,6 +38,7 @@ public class GameManager : MonoBehaviour {
 
 	void Awake(){
 		count = 0; //For Count less than (top free ads ) 2
+		PlayerPrefs.SetString ("level" + PlayerPrefs.GetInt ("Level"), "true"); //the level being played runs its timer
 
 		if (PlayerPrefs.GetString ("Weather") == "Rain") { //Rain weather type
 			Rain.SetActive (true); //rain particle system ative

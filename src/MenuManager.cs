@@ -142,7 +142,7 @@ public class MenuManager : MonoBehaviour
 		else
 		{
 			AudioListener.pause = false;
-			Setting.transform.Find("Off").GetComponent<Image>().sprite = SoundOn;
+			Setting.transform.Find("On").GetComponent<Image>().sprite = SoundOn;
 		}
 	}
 	
@@ -617,7 +617,7 @@ public void Play()
 				CarPrice[0].SetActive(false);
 				CarPrice[1].SetActive(false);
 				CarPrice[2].SetActive(false);
-				a += 3 ;
+				a = 0 ;
 				PlayerPrefs.SetInt("SelectCar" , 4);
 			}
 			else
@@ -632,7 +632,7 @@ public void Play()
 				BuyBtn[1].SetActive(false);
 				BuyBtn[0].SetActive(false);
 				CarPrice[2].SetActive(true);
-				a += 3;
+				a = 0;
 			}
 		}
 	}	

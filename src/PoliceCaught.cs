@@ -223,9 +223,7 @@ public class PoliceCaught : MonoBehaviour {
                 print(coins);
                 PlayerPrefs.SetInt("Coins", coins);
                 CoinsText.text = string.Empty + PlayerPrefs.GetInt("Coins");
-                // Transform.Find matches the child name exactly, trailing space included, so the
-                // child under Level_7 must carry that same name.
-                GameObject.Find("Level_7").gameObject.transform.Find("EnemyAICarNew ").GetComponent<EraseEnemy>().enabled = true;
+                GameObject.Find("Level_7").gameObject.transform.Find("EnemyAICarNew").GetComponent<EraseEnemy>().enabled = true;
             }
             if (Obj.gameObject.tag == "ScndAI")
             {
@@ -242,7 +240,7 @@ public class PoliceCaught : MonoBehaviour {
                 coins += 100;
                 print(coins);
                 PlayerPrefs.SetInt("Coins", coins);
-                CoinsText.text = "Coins  " + PlayerPrefs.GetInt("Coins");
+                CoinsText.text = string.Empty + PlayerPrefs.GetInt("Coins");
                 GameObject.Find("Level_7").gameObject.transform.Find("R34 z tune_AI").GetComponent<EraseEnemy>().enabled = true;
             }
             if (Obj.gameObject.tag == "FourthAI")
