@@ -47,7 +47,7 @@ public class Program
 			else
 				throw new FormatException();
 		}
-		catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException || e is OverflowException)
+		catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException || e is OverflowException || e is TargetParameterCountException)
 		{
 			Console.WriteLine("can't read: " + line);
 		}

@@ -11,12 +11,14 @@ using Xunit;
 public class Play : IDisposable
 {
 	StringWriter output = new StringWriter();
-	TextWriter console = Console.Out;
+	StringWriter errors = new StringWriter();
+	TextWriter console = Console.Out, consoleErrors = Console.Error;
 
 	public Play()
 	{
 		PlayerPrefs.DeleteAll();
 		Console.SetOut(output);
+		Console.SetError(errors);
 		Program.Start();
 	}
 
@@ -24,6 +26,9 @@ public class Play : IDisposable
 	{
 		Engine.Quit();
 		Console.SetOut(console);
+		Console.SetError(consoleErrors);
+		// An exception in any script was written to standard error: some job broke.
+		Assert.Equal("", errors.ToString());
 	}
 
 	// What was written since the last Do, or since the start.
