@@ -29,7 +29,7 @@ public class EnemyTests : Play
 	}
 
 	[Fact]
-	public void SpeedCapFollowsTheLevel()
+	public void G14_EnemySpeedIsCappedForTheLevel()
 	{
 		PlayerPrefs.SetInt("SelectCar", 1);
 		foreach (int level in new int[] { 1, 10 })

@@ -71,8 +71,11 @@ namespace UnityEngine
 		public static Object FindObjectOfType(Type type)
 		{
 			foreach (GameObject go in Engine.Objects())
-				if (go.activeInHierarchy && go.GetComponent(type) != null)
-					return go.GetComponent(type);
+			{
+				Component component = go.activeInHierarchy ? go.GetComponent(type) : null;
+				if (component != null)
+					return component;
+			}
 			return null;
 		}
 	}
