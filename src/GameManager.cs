@@ -885,6 +885,7 @@ public class GameManager : MonoBehaviour {
 
 	public void NextButton(){//my NextButton call after completion of current game only working with completion panel //LoadHome is there also
 		MenuManager.Instance.adid = 4;
+		Time.timeScale = 1.0f;
 		if (PlayerPrefs.GetInt ("Level") == 1) { 
 			PlayerPrefs.SetString ("level1", "false");
 			PlayerPrefs.SetInt ("ist", 2);

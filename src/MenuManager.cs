@@ -315,6 +315,7 @@ public void Play()
 		BuyBtn[1].SetActive(false);
 		BuyBtn[2].SetActive(false);
 		PlayerPrefs.SetInt("SelectCar" , 1);
+		a = 1;
 	}
 	public void BackButton()
 	{
@@ -354,7 +355,7 @@ public void Play()
 	{
 		if(a < 0)
 		{
-			a = 1;
+			a += 5;
 			print(a);
 		}
 		else
@@ -493,7 +494,7 @@ public void Play()
 	{
 		if(a > 0)
 		{
-			a = -1;
+			a -= 4;
 			print(a);
 		}
 				
@@ -550,6 +551,7 @@ public void Play()
 				BuyBtn[0].SetActive(false);
 				BuyBtn[2].SetActive(false);
 				CarPrice[1].SetActive(true);
+				PlayerPrefs.SetInt("Car" , 3);
 			}
 		}
 		
@@ -582,6 +584,7 @@ public void Play()
 				BuyBtn[1].SetActive(false);
 				BuyBtn[2].SetActive(false);
 				CarPrice[0].SetActive(true);
+				PlayerPrefs.SetInt("Car" , 2);
 			}
 		}
 		if(a == -3)
@@ -632,6 +635,7 @@ public void Play()
 				BuyBtn[1].SetActive(false);
 				BuyBtn[0].SetActive(false);
 				CarPrice[2].SetActive(true);
+				PlayerPrefs.SetInt("Car" , 4);
 				a = 0;
 			}
 		}

@@ -27,7 +27,7 @@ public class GamePlayTests : Play
 	public void G1_LevelSetupPlacesTheChosenCar()
 	{
 		PlayerPrefs.SetString("Buy2", "true");
-		Do("click MenuManager.Play", "click MenuManager.WeatherSelection 2", "click MenuManager.NextBtn", "click MenuManager.NextBtn", "click MenuManager.CarNext", "click MenuManager.LevelsButton 4");
+		Do("click MenuManager.Play", "click MenuManager.WeatherSelection 2", "click MenuManager.NextBtn", "click MenuManager.CarNext", "click MenuManager.LevelsButton 4");
 		GameObject car = GameObject.FindWithTag("Player");
 		Assert.Equal("Car_2", car.name);
 		Assert.Equal(400, car.transform.position.x);
@@ -183,6 +183,7 @@ public class GamePlayTests : Play
 		StartLevel(1);
 		Do("hit EnemyAICarNew 16", "wait 4", "click GameManager.NextButton");
 		Assert.True(Shown("levelSelection"));
+		Assert.Equal(1f, Time.timeScale);
 		Assert.False(Shown("LockBtn0"));
 		Assert.True(Shown("LockBtn1"));
 		Assert.Equal("false", PlayerPrefs.GetString("Next"));

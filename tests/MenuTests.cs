@@ -79,12 +79,10 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M4_NextCyclesTheCarsShowingOwnedAndLockedOnes()
+	public void M4_NextAndPreviousStepThroughTheCarsShowingOwnedAndLockedOnes()
 	{
 		PlayerPrefs.SetString("Buy3", "true");
 		Do("click MenuManager.Play", "click MenuManager.WeatherSelection 2", "click MenuManager.NextBtn");
-		Assert.True(Shown("Car_1"));
-		Do("click MenuManager.NextBtn");
 		Assert.True(Shown("Car_2"));
 		Assert.True(Shown("CarPrice0") && Shown("BuyBtn0") && Shown("VideoBtn"));
 		Assert.False(Shown("NextButton"));
@@ -93,22 +91,26 @@ public class MenuTests : Play
 		Assert.True(Shown("Car_3") && Shown("NextButton"));
 		Assert.False(Shown("Car_2") || Shown("VideoBtn") || Shown("CarPrice0"));
 		Assert.Equal(3, PlayerPrefs.GetInt("SelectCar"));
-		Do("click MenuManager.NextBtn");
+		Do("click MenuManager.PreviousBtn", "click MenuManager.PreviousBtn");
+		Assert.True(Shown("Car_1"));
+		Do("click MenuManager.PreviousBtn");
 		Assert.True(Shown("Car_4") && Shown("BuyBtn2"));
 		Do("click MenuManager.NextBtn");
 		Assert.True(Shown("Car_1"));
 	}
 
 	[Fact]
-	public void PreviousCyclesThreeTwoOneFourAndRoundAgain()
+	public void PreviousCyclesFourThreeTwoOneAndNextCrossesBack()
 	{
 		PlayerPrefs.SetString("Buy4", "true");
 		Do("click MenuManager.Play", "click MenuManager.WeatherSelection 2");
-		foreach (int car in new int[] { 3, 2, 1, 4, 3, 2, 1, 4, 3 })
+		string[] buttons = { "Previous", "Previous", "Previous", "Previous", "Previous", "Previous", "Next", "Previous", "Previous", "Next", "Previous", "Previous", "Next", "Previous" };
+		int[] cars = { 4, 3, 2, 1, 4, 3, 4, 3, 2, 3, 2, 1, 2, 1 };
+		for (int press = 0; press < buttons.Length; press++)
 		{
-			Do("click MenuManager.PreviousBtn");
+			Do("click MenuManager." + buttons[press] + "Btn");
 			for (int i = 1; i <= 4; i++)
-				Assert.Equal(i == car, Shown("Car_" + i));
+				Assert.Equal(i == cars[press], Shown("Car_" + i));
 		}
 	}
 
@@ -116,7 +118,7 @@ public class MenuTests : Play
 	public void M5_BuyingACarSpendsItsPrice()
 	{
 		PlayerPrefs.SetInt("Coins", 5500);
-		Do("click MenuManager.Play", "click MenuManager.WeatherSelection 2", "click MenuManager.NextBtn", "click MenuManager.NextBtn", "click MenuManager.NextBtn");
+		Do("click MenuManager.Play", "click MenuManager.WeatherSelection 2", "click MenuManager.NextBtn", "click MenuManager.NextBtn");
 		Do("click MenuManager.BuyCar 3");
 		Assert.Equal(500, PlayerPrefs.GetInt("Coins"));
 		Assert.Equal("true", PlayerPrefs.GetString("Buy3"));
@@ -131,21 +133,24 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M6_RewardedVideoUnlocksTheCarLastShownLocked()
+	public void M6_RewardedVideoUnlocksTheLockedCarShown()
 	{
-		Do("click MenuManager.Play", "click MenuManager.WeatherSelection 2", "click MenuManager.NextBtn", "click MenuManager.NextBtn");
-		string shown = Do("click MenuManager.BuyCar 2", "click MenuManager.RewardedVideo");
-		Assert.Contains("[AppLovin] rewarded video shown", shown);
-		Assert.Equal("true", PlayerPrefs.GetString("Buy2"));
-		Assert.Equal(2, PlayerPrefs.GetInt("SelectCar"));
-		Assert.True(Shown("Car_2") && Shown("NextButton"));
-		Assert.False(Shown("VideoBtn") || Shown("RewardedDialog") || Shown("BuyBtn0"));
+		Do("click MenuManager.Play", "click MenuManager.WeatherSelection 2");
+		foreach (int car in new int[] { 4, 3, 2 })
+		{
+			string shown = Do("click MenuManager.PreviousBtn", "click MenuManager.BuyCar " + car, "click MenuManager.RewardedVideo");
+			Assert.Contains("[AppLovin] rewarded video shown", shown);
+			Assert.Equal("true", PlayerPrefs.GetString("Buy" + car));
+			Assert.Equal(car, PlayerPrefs.GetInt("SelectCar"));
+			Assert.True(Shown("Car_" + car) && Shown("NextButton"));
+			Assert.False(Shown("RewardedDialog") || Shown("BuyBtn" + (car - 2)));
+		}
 	}
 
 	[Fact]
 	public void OfflineVideoShowsNoInternetThenTheCarAgain()
 	{
-		Do("click MenuManager.Play", "click MenuManager.WeatherSelection 2", "click MenuManager.NextBtn", "click MenuManager.NextBtn", "click MenuManager.NextBtn");
+		Do("click MenuManager.Play", "click MenuManager.WeatherSelection 2", "click MenuManager.NextBtn", "click MenuManager.NextBtn");
 		Do("click MenuManager.BuyCar 3", "net off", "click MenuManager.RewardedVideo");
 		Assert.True(Shown("Nointernet"));
 		Assert.False(Shown("RewardedDialog") || Shown("Car_3"));
