@@ -66,14 +66,7 @@ public class Program
 			Console.WriteLine("no active " + string.Join(".", target));
 			return;
 		}
-		try
-		{
-			method.Invoke(script, args);
-		}
-		catch (TargetInvocationException e)
-		{
-			Console.Error.WriteLine(e.InnerException);
-		}
+		Engine.Call(script, method, args);
 	}
 
 	// The player's car collides with an active object, that many times; a name may hold spaces.
