@@ -17,7 +17,7 @@ public class AdManager : MonoBehaviour
         {
             if (instance == null)
             {
-                instance = new AdManager();
+                instance = FindObjectOfType<AdManager>();
             }
             return instance;
         }
@@ -26,7 +26,7 @@ public class AdManager : MonoBehaviour
     {
         LoadInterstial(0);
         RegisterAdMobEvents();
-        if (instance == null)
+        if (instance == null || instance == this)
         {
             //If I am the first instance, make me the Singleton
             instance = this;
@@ -88,6 +88,7 @@ public class AdManager : MonoBehaviour
     {
         interstitial.Show();
         LoadInterstial(MenuManager.Instance.adid);
+        RegisterAdMobEvents();
 
     }
     public void showApplovin()
@@ -116,6 +117,7 @@ public class AdManager : MonoBehaviour
 
     private void onModuleClosed(string placement)
     {LoadInterstial(0);
+        RegisterAdMobEvents();
      }
 
     private void onModuleFailed(string placement, string error, bool cached)

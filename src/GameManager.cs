@@ -559,12 +559,12 @@ public class GameManager : MonoBehaviour {
 					Siren_MiniMap[1].SetActive(false);
 					Siren_MiniMap[2].SetActive(false);
 					Siren_MiniMap[3].SetActive(false);
-				}
 
-				if (count == 1) {
-					AdManager.Instance.ShowAdMobInterstitial ();
-					isPaused = true;
-					PlayerPrefs.SetString ("level6", "false");
+					if (count == 1) {
+						AdManager.Instance.ShowAdMobInterstitial ();
+						isPaused = true;
+						PlayerPrefs.SetString ("level6", "false");
+					}
 				}
 			}
 
@@ -583,12 +583,12 @@ public class GameManager : MonoBehaviour {
 					Siren_MiniMap[1].SetActive(false);
 					Siren_MiniMap[2].SetActive(false);
 					Siren_MiniMap[3].SetActive(false);
-				}
 
-				if (count == 1) {
-					AdManager.Instance.ShowAdMobInterstitial ();
-					isPaused = true;
-					PlayerPrefs.SetString ("level7", "false");
+					if (count == 1) {
+						AdManager.Instance.ShowAdMobInterstitial ();
+						isPaused = true;
+						PlayerPrefs.SetString ("level7", "false");
+					}
 				}
 			}
 
@@ -608,12 +608,12 @@ public class GameManager : MonoBehaviour {
 					Siren_MiniMap[1].SetActive(false);
 					Siren_MiniMap[2].SetActive(false);
 					Siren_MiniMap[3].SetActive(false);
-				}
 
-				if (count == 1) {
-					AdManager.Instance.ShowAdMobInterstitial ();
-					isPaused = true;
-					PlayerPrefs.SetString ("level8", "false");
+					if (count == 1) {
+						AdManager.Instance.ShowAdMobInterstitial ();
+						isPaused = true;
+						PlayerPrefs.SetString ("level8", "false");
+					}
 				}
 			}
 
@@ -633,12 +633,12 @@ public class GameManager : MonoBehaviour {
 					Siren_MiniMap[1].SetActive(false);
 					Siren_MiniMap[2].SetActive(false);
 					Siren_MiniMap[3].SetActive(false);
-				}
 
-				if (count == 1) {
-					AdManager.Instance.ShowAdMobInterstitial ();
-					isPaused = true;
-					PlayerPrefs.SetString ("level9", "false");
+					if (count == 1) {
+						AdManager.Instance.ShowAdMobInterstitial ();
+						isPaused = true;
+						PlayerPrefs.SetString ("level9", "false");
+					}
 				}
 			}
 
@@ -658,12 +658,12 @@ public class GameManager : MonoBehaviour {
 					Siren_MiniMap[1].SetActive(false);
 					Siren_MiniMap[2].SetActive(false);
 					Siren_MiniMap[3].SetActive(false);
-				}
 
-				if (count == 1) {
-					AdManager.Instance.ShowAdMobInterstitial ();
-					isPaused = true;
-					PlayerPrefs.SetString ("level10", "false");
+					if (count == 1) {
+						AdManager.Instance.ShowAdMobInterstitial ();
+						isPaused = true;
+						PlayerPrefs.SetString ("level10", "false");
+					}
 				}
 			}
 

@@ -31,6 +31,7 @@ public class GamePlayScript : MonoBehaviour
 	public GameObject RateUs;
 	public string gameurl;
     int enemyCounter;
+	IEnumerator countdown;
 
 	private void OnEnable()
 	{
@@ -48,10 +49,11 @@ public class GamePlayScript : MonoBehaviour
 	{
 		enemyCounter++;
 		// Levels are numbered from 1, so level N reads entry N-1 of each per-level table.
-		if(enemyCounter >= GameConstants.NumberOfEnemies[GameConstants.currentLevelNumber - 1])
+		if(enemyCounter == GameConstants.NumberOfEnemies[GameConstants.currentLevelNumber - 1])
 		{
 			GamePlayControls.SetActive(false);
-			// Controls go off at once, but the win dialog waits 3 seconds.
+			StopCoroutine(countdown);
+			// Controls and the countdown stop at once, but the win dialog waits 3 seconds.
 			StartCoroutine(GameComplete(3.0f));
 		}
 	}
@@ -61,9 +63,10 @@ public class GamePlayScript : MonoBehaviour
 		// Time.timeScale carries over between scenes and is 0 after a win or loss.
 		Time.timeScale = 1;
 		
-		GameConstants.currentPlayerNumber = PlayerPrefs.GetInt("SelectCar",0);
+		GameConstants.currentPlayerNumber = PlayerPrefs.GetInt("SelectCar",1);
 
         enemyCounter = 0;
+		countdown = showTime();
 
 		loadLevelData();
 		ShowObjectiveDialogue();
@@ -101,7 +104,7 @@ public class GamePlayScript : MonoBehaviour
 	{
 		#region ShowObjectiveDialogue
 		ObjectiveDialogue.SetActive(true);
-		StopCoroutine(showTime());
+		StopCoroutine(countdown);
 		#endregion
 	}
 
@@ -109,14 +112,14 @@ public class GamePlayScript : MonoBehaviour
     {
 		#region HideObjective
 		ObjectiveDialogue.SetActive(false);
-		StartCoroutine(showTime());
+		StartCoroutine(countdown = showTime());
 		GamePlayControls.SetActive(true);
 		StartCoroutine(setMap());
         #endregion
 	}
 
     /// <summary>
-    /// Each tick starts the next one, so every HideObjective call starts one more countdown.
+    /// Each tick starts the next one and keeps it in countdown, which ShowObjectiveDialogue and the win stop.
     /// </summary>
     IEnumerator showTime()
 	{
@@ -135,7 +138,7 @@ public class GamePlayScript : MonoBehaviour
 		}
 		else
 		{
-			StartCoroutine(showTime());
+			StartCoroutine(countdown = showTime());
 		}
 		#endregion
 	}

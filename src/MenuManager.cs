@@ -39,6 +39,7 @@ public class MenuManager : MonoBehaviour
 	}
 	void Awake()
 	{
+		instance = this;
 		     a = 0;
 			if(PlayerPrefs.GetString ("Next") == "true")
 			{
@@ -539,6 +540,7 @@ public void Play()
 				CarPrice[1].SetActive(false);
 				CarPrice[2].SetActive(false);
 				PlayerPrefs.SetInt("SelectCar" , 3);
+				VideoBtn.SetActive(false);
 			}
 			else
 			{
@@ -552,6 +554,7 @@ public void Play()
 				BuyBtn[2].SetActive(false);
 				CarPrice[1].SetActive(true);
 				PlayerPrefs.SetInt("Car" , 3);
+				VideoBtn.SetActive(true);
 			}
 		}
 		
@@ -572,6 +575,7 @@ public void Play()
 				CarPrice[1].SetActive(false);
 				CarPrice[2].SetActive(false);
 				PlayerPrefs.SetInt("SelectCar" , 2);
+				VideoBtn.SetActive(false);
 			}
 			else
 			{
@@ -585,6 +589,7 @@ public void Play()
 				BuyBtn[2].SetActive(false);
 				CarPrice[0].SetActive(true);
 				PlayerPrefs.SetInt("Car" , 2);
+				VideoBtn.SetActive(true);
 			}
 		}
 		if(a == -3)
@@ -602,6 +607,7 @@ public void Play()
 			CarPrice[0].SetActive(false);
 			CarPrice[1].SetActive(false);
 			CarPrice[2].SetActive(false);
+			VideoBtn.SetActive(false);
 		
 		}
 		if(a == -4)
@@ -622,6 +628,7 @@ public void Play()
 				CarPrice[2].SetActive(false);
 				a = 0 ;
 				PlayerPrefs.SetInt("SelectCar" , 4);
+				VideoBtn.SetActive(false);
 			}
 			else
 			{
@@ -636,6 +643,7 @@ public void Play()
 				BuyBtn[0].SetActive(false);
 				CarPrice[2].SetActive(true);
 				PlayerPrefs.SetInt("Car" , 4);
+				VideoBtn.SetActive(true);
 				a = 0;
 			}
 		}

@@ -13,6 +13,8 @@ public class AdTests : Play
 		Assert.Contains("[AdMob] interstitial admob-interstitial-0 shown", shown);
 		Assert.Contains("HandleAdOpened event received", shown);
 		Assert.Contains("HandleAdClosed event received", shown);
+		shown = Do("click MenuManager.SettingButton");
+		Assert.Contains("HandleAdOpened event received", shown);
 		shown = StartLevel(1) + Do("click GameManager.PauseBtn", "click GameManager.Home");
 		Assert.Contains("Interstitial - admob-interstitial-1", shown);
 		Assert.Single(Engine.Objects().FindAll(o => o.GetComponent<AdManager>() != null));

@@ -26,6 +26,10 @@ public class GamePlayTests : Play
 	[Fact]
 	public void G1_LevelSetupPlacesTheChosenCar()
 	{
+		// With no car ever selected, the first car plays.
+		Do("click MenuManager.LevelsButton 1");
+		Assert.Equal("Car_1", GameObject.FindWithTag("Player").name);
+		Do("click GameManager.Home");
 		PlayerPrefs.SetString("Buy2", "true");
 		Do("click MenuManager.Play", "click MenuManager.WeatherSelection 2", "click MenuManager.NextBtn", "click MenuManager.CarNext", "click MenuManager.LevelsButton 4");
 		GameObject car = GameObject.FindWithTag("Player");
@@ -55,6 +59,11 @@ public class GamePlayTests : Play
 		string shown = Do("wait 2");
 		Assert.Equal("02 : 58 ", Label("TimeText"));
 		Assert.Equal(2, Count(shown, "[MiniMap] following Car_1"));
+		// The objective shown again pauses the countdown; hidden, it goes on at the same pace.
+		Do("click GamePlayScript.ShowObjectiveDialogue", "wait 2");
+		Assert.Equal("02 : 58 ", Label("TimeText"));
+		Do("click GamePlayScript.HideObjective", "wait 2");
+		Assert.Equal("02 : 56 ", Label("TimeText"));
 	}
 
 	[Fact]
@@ -68,6 +77,9 @@ public class GamePlayTests : Play
 		Assert.True(Shown("LevelCompleteDialogue") && Shown("RateUs"));
 		Assert.Contains("[AdMob] interstitial admob-interstitial-2 shown", shown);
 		Assert.Equal(0, Time.timeScale);
+		// The last enemy caught with under three seconds left still wins.
+		Do("click GamePlayScript.Restart", "click GamePlayScript.HideObjective", "wait 198", "hit EnemyAICarNew", "wait 4");
+		Assert.True(Shown("LevelCompleteDialogue"));
 	}
 
 	[Fact]
@@ -129,6 +141,10 @@ public class GamePlayTests : Play
 		Assert.Equal(0, car.velocity.magnitude);
 		Assert.True(Shown("LevelFailDialogue"));
 		Assert.False(Shown("Overitems0") || Shown("Overitems4") || Shown("Siren_MiniMap0"));
+		Assert.Equal(1, Count(shown, "[AdMob] interstitial"));
+		// From level 6 on, a failed level is not completed as well.
+		Switch(6);
+		shown = Do("wait 201");
 		Assert.Equal(1, Count(shown, "[AdMob] interstitial"));
 	}
 

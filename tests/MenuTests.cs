@@ -111,6 +111,7 @@ public class MenuTests : Play
 			Do("click MenuManager." + buttons[press] + "Btn");
 			for (int i = 1; i <= 4; i++)
 				Assert.Equal(i == cars[press], Shown("Car_" + i));
+			Assert.Equal(cars[press] == 2 || cars[press] == 3, Shown("VideoBtn"));
 		}
 	}
 
