@@ -25,7 +25,6 @@ public class AdManager : MonoBehaviour
     void Awake()
     {
         LoadInterstial(0);
-        RegisterAdMobEvents();
         if (instance == null || instance == this)
         {
             //If I am the first instance, make me the Singleton
@@ -55,6 +54,7 @@ public class AdManager : MonoBehaviour
         interstitial = new InterstitialAd(Admobeinter[k]);
         print("Interstitial - " + Admobeinter[k]);
         AdRequest request = new AdRequest.Builder().Build();
+        RegisterAdMobEvents();
         interstitial.LoadAd(request);
     }
     private void RegisterAdMobEvents()
@@ -88,7 +88,6 @@ public class AdManager : MonoBehaviour
     {
         interstitial.Show();
         LoadInterstial(MenuManager.Instance.adid);
-        RegisterAdMobEvents();
 
     }
     public void showApplovin()
@@ -117,7 +116,6 @@ public class AdManager : MonoBehaviour
 
     private void onModuleClosed(string placement)
     {LoadInterstial(0);
-        RegisterAdMobEvents();
      }
 
     private void onModuleFailed(string placement, string error, bool cached)
