@@ -14,7 +14,7 @@ public class MenuManager : MonoBehaviour
 	public GameObject[] levelimage , LockBtn;
 	public GameObject[] CarPrice;
 	public GameObject[] BuyBtn;
-	int a;
+	int carCounter;
 	public Text CoinsText;
 
 	public int adid ;
@@ -40,7 +40,7 @@ public class MenuManager : MonoBehaviour
 	void Awake()
 	{
 		instance = this;
-		     a = 0;
+		     carCounter = 0;
 			if(PlayerPrefs.GetString ("Next") == "true")
 			{
 			  levelSelection.SetActive(true);
@@ -316,7 +316,7 @@ public void Play()
 		BuyBtn[1].SetActive(false);
 		BuyBtn[2].SetActive(false);
 		PlayerPrefs.SetInt("SelectCar" , 1);
-		a = 1;
+		carCounter = 1;
 	}
 	public void BackButton()
 	{
@@ -339,7 +339,6 @@ public void Play()
 	}
 	public void CarNext()
 	{
-	    int i = PlayerPrefs.GetInt("SelectCar");
 		levelSelection.SetActive(true);
 		CarSelection.SetActive(false);
 		MenuButtons.SetActive(false);
@@ -354,18 +353,18 @@ public void Play()
 	
 	public void NextBtn()
 	{
-		if(a < 0)
+		if(carCounter < 0)
 		{
-			a += 5;
-			print(a);
+			carCounter += 5;
+			print(carCounter);
 		}
 		else
 		{
-			print(a);
-			a++;
+			print(carCounter);
+			carCounter++;
 		}
 		
-		if(a == 1)
+		if(carCounter == 1)
 		{
 			  print("Car 1");
 			Car_1.SetActive(true);
@@ -383,7 +382,7 @@ public void Play()
 			VideoBtn.SetActive(false);
 		}
 		
-		if(a == 2)
+		if(carCounter == 2)
 		{
 			if(PlayerPrefs.GetString ("Buy2") == "true")
 			{
@@ -418,7 +417,7 @@ public void Play()
 
 			}
 		}
-		if(a == 3)
+		if(carCounter == 3)
 		{
 			if(PlayerPrefs.GetString ("Buy3") == "true")
 			{
@@ -452,7 +451,7 @@ public void Play()
 			    PlayerPrefs.SetInt("Car" , 3);
 			}
 		}
-		if(a == 4)
+		if(carCounter == 4)
 		{
 			if(PlayerPrefs.GetString ("Buy4") == "true")
 			{
@@ -471,7 +470,7 @@ public void Play()
 			CarPrice[2].SetActive(false);
 			PlayerPrefs.SetInt("SelectCar" , 4);
 			VideoBtn.SetActive(false);
-			a = 0;
+			carCounter = 0;
 			}
 			else
 			{
@@ -486,45 +485,45 @@ public void Play()
 			    BuyBtn[0].SetActive(false);
 				CarPrice[2].SetActive(true);
 				PlayerPrefs.SetInt("Car" , 4);
-				a = 0;
+				carCounter = 0;
 			}
 			
 		}
 	}
 	public void PreviousBtn()
 	{
-		if(a > 0)
+		if(carCounter > 0)
 		{
-			a -= 4;
-			print(a);
+			carCounter -= 4;
+			print(carCounter);
 		}
 				
-		if(a == 1)
+		if(carCounter == 1)
 		{
-			a = -2;
-			print(a);
+			carCounter = -2;
+			print(carCounter);
 		}
 		
-		if(a == 2)
+		if(carCounter == 2)
 		{
-			a = -3;
-			print(a);
+			carCounter = -3;
+			print(carCounter);
 		}
-		if(a == 3)
+		if(carCounter == 3)
 		{
-			a = -4;
-			print(a);
+			carCounter = -4;
+			print(carCounter);
 		}
 		else
 			{
-				print(a);
-				a--;
+				print(carCounter);
+				carCounter--;
 			}
 		
-		if(a == -1)
+		if(carCounter == -1)
 		{
 			
-			print("Three Enter" + a);
+			print("Three Enter" + carCounter);
 			if(PlayerPrefs.GetString ("Buy3") == "true")
 			{
 				print("Previous Btn Car 3");
@@ -558,7 +557,7 @@ public void Play()
 			}
 		}
 		
-		if(a == -2)
+		if(carCounter == -2)
 		{
 			if(PlayerPrefs.GetString ("Buy2") == "true")
 			{
@@ -592,7 +591,7 @@ public void Play()
 				VideoBtn.SetActive(true);
 			}
 		}
-		if(a == -3)
+		if(carCounter == -3)
 		{
 			print("Previous Btn Car 1");
 			NextButton.SetActive(true);
@@ -610,7 +609,7 @@ public void Play()
 			VideoBtn.SetActive(false);
 		
 		}
-		if(a == -4)
+		if(carCounter == -4)
 		{
 			if(PlayerPrefs.GetString ("Buy4") == "true")
 			{
@@ -626,13 +625,13 @@ public void Play()
 				CarPrice[0].SetActive(false);
 				CarPrice[1].SetActive(false);
 				CarPrice[2].SetActive(false);
-				a = 0 ;
+				carCounter = 0 ;
 				PlayerPrefs.SetInt("SelectCar" , 4);
 				VideoBtn.SetActive(false);
 			}
 			else
 			{
-				print(a);
+				print(carCounter);
 				NextButton.SetActive(false);
 				Car_4.SetActive(true);
 				Car_1.SetActive(false);
@@ -644,75 +643,62 @@ public void Play()
 				CarPrice[2].SetActive(true);
 				PlayerPrefs.SetInt("Car" , 4);
 				VideoBtn.SetActive(true);
-				a = 0;
+				carCounter = 0;
 			}
 		}
 	}	
 	public void LevelsButton(int id)
 	{
-
-		string weth = PlayerPrefs.GetString ("Weather");
-		
         HeyZapAdscCall.Instance.ShowHeyzapInterstitialAd();
         if (id == 1) 
 		{
 			Loading.SetActive(true);
-			int ee = PlayerPrefs.GetInt("SelectCar");
 			PlayerPrefs.SetInt("Level" , 1);
 
 		}
 		if (id == 2)
 		{
 			Loading.SetActive(true);
-			int ss = PlayerPrefs.GetInt("SelectCar");
 			PlayerPrefs.SetInt("Level" , 2);
 		}
 		if (id == 3)
 		{
 			Loading.SetActive(true);
-			 int thd = PlayerPrefs.GetInt("SelectCar");
 			PlayerPrefs.SetInt("Level" , 3);
 		}
 		if (id == 4)
 		{
 			Loading.SetActive(true);
-			 int fs = PlayerPrefs.GetInt("SelectCar");
 			PlayerPrefs.SetInt("Level" , 4);
 		}
 		if (id == 5)
 		{
 			Loading.SetActive(true);
-			 int fss = PlayerPrefs.GetInt("SelectCar");
 			PlayerPrefs.SetInt("Level" , 5);
 		}
 		if (id == 6)
 		{
 			Loading.SetActive(true);
-			 int si = PlayerPrefs.GetInt("SelectCar");
 			PlayerPrefs.SetInt("Level" , 6);
 		}
 		if (id == 7)
 		{
 			Loading.SetActive(true);
-			 int se = PlayerPrefs.GetInt("SelectCar");
 			PlayerPrefs.SetInt("Level" , 7);
 		}
 		if (id == 8)
 		{
 			Loading.SetActive(true);
-			 int ei = PlayerPrefs.GetInt("SelectCar");
 			PlayerPrefs.SetInt("Level" , 8);
 		}
 		if (id == 9)
 		{
 			Loading.SetActive(true);
-			 int ni = PlayerPrefs.GetInt("SelectCar");
 			PlayerPrefs.SetInt("Level" , 9);
 		}
 		if (id == 10)
 		{
 			Loading.SetActive(true);
-			 int te = PlayerPrefs.GetInt("SelectCar");
 			PlayerPrefs.SetInt("Level" , 10);
 		}
 		GameConstants.currentLevelNumber = id ;
