@@ -14,7 +14,7 @@ public class GameManager : MonoBehaviour {
 	public GameObject UIButtons; //Controls with UI Buttons
 	public GameObject Rain; //For weatherType rain
 
-	public static int i=0; //For Change weather conditions
+	public static int weatherIndex=0; //For Change weather conditions
 
 	private float count; // For Greater than 1 after game completion
 	public Text TimeText; // For Time
@@ -42,27 +42,27 @@ public class GameManager : MonoBehaviour {
 
 		if (PlayerPrefs.GetString ("Weather") == "Rain") { //Rain weather type
 			Rain.SetActive (true); //rain particle system ative
-			i = 0; //rain skyboz
+			weatherIndex = 0; //rain skyboz
 			skyboxOn(); //rainy skybox call
 
 			print ("Rain");
 		}
 		if (PlayerPrefs.GetString ("Weather") == "Day") {//Day weather type
-			i = 1;
+			weatherIndex = 1;
 			skyboxOn ();
 
 			print ("Day");
 			Rain.SetActive(false);
 		}
 		if (PlayerPrefs.GetString ("Weather") == "Night") {//Night weather type
-			i = 2;
+			weatherIndex = 2;
 			skyboxOn ();
 
 			print ("Night");
 			Rain.SetActive(false);
 		}
 		if (PlayerPrefs.GetString ("Weather") == "Suny") {//Suny weather type
-			i=3;
+			weatherIndex=3;
 			skyboxOn ();
 
 			print ("Suny");
@@ -73,19 +73,19 @@ public class GameManager : MonoBehaviour {
 
 	//Skybox materials what to call depends on user selecting weather type
 	public void skyboxOn () { //shows current skybox just pass the index number to change weathers
-		if (i == 0) {
+		if (weatherIndex == 0) {
 			print ("Ist Rain SkyBox");
 			RenderSettings.skybox = secondSkybox [0];
-		} else if (i == 1) {
+		} else if (weatherIndex == 1) {
 			print ("Ist Day SkyBox");
 			RenderSettings.skybox = secondSkybox [1];
-		} else if (i == 2) {
+		} else if (weatherIndex == 2) {
 			print ("Ist Night SkyBox");
 			RenderSettings.skybox = secondSkybox [2];
-		} else if (i == 3) {
+		} else if (weatherIndex == 3) {
 			print ("Ist Suny SkyBox");
 			RenderSettings.skybox = secondSkybox [3];
-		} else if (i == 4) {
+		} else if (weatherIndex == 4) {
 		}
 	}//end
 
