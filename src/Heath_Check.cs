@@ -27,7 +27,7 @@ public class Heath_Check : MonoBehaviour {
 				{					
 					PlayerPrefs.SetString("fail","true");
 					health.transform.localScale = new Vector3 (-0.0009687036f  , 0 , 0);
-					GameObject obj = Instantiate(Blast , transform.position , transform.rotation) as GameObject ;
+					Instantiate(Blast , transform.position , transform.rotation);
 					Destroy(gameObject, 0.5f);
 				}
 			}
@@ -40,7 +40,7 @@ public class Heath_Check : MonoBehaviour {
 				{
 					PlayerPrefs.SetString("fail","true");
 					health.transform.localScale = new Vector3 (-0.0009687036f  , 0 , 0);
-					GameObject obj = Instantiate(Blast , transform.position , transform.rotation) as GameObject ;
+					Instantiate(Blast , transform.position , transform.rotation);
 					Destroy(gameObject, 0.5f);
 				}
 			}
@@ -56,7 +56,7 @@ public class Heath_Check : MonoBehaviour {
 				{					
 					PlayerPrefs.SetString("fail","true");
 					health.transform.localScale = new Vector3 (-0.0009687036f  , 0 , 0);
-					GameObject obj = Instantiate(Blast , transform.position , transform.rotation) as GameObject ;
+					Instantiate(Blast , transform.position , transform.rotation);
 					Destroy(gameObject, 0.5f);
 				}
 			}
@@ -69,7 +69,7 @@ public class Heath_Check : MonoBehaviour {
 				{
 					PlayerPrefs.SetString("fail","true");
 					health.transform.localScale = new Vector3 (-0.0009687036f  , 0 , 0);
-					GameObject obj = Instantiate(Blast , transform.position , transform.rotation) as GameObject ;
+					Instantiate(Blast , transform.position , transform.rotation);
 					Destroy(gameObject, 0.5f);
 				}
 			}

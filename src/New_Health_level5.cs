@@ -27,7 +27,7 @@ public class New_Health_level5 : MonoBehaviour {
 			if(health.transform.localPosition.x <= -0.306)
 			{
 				health.transform.localScale = new Vector3 (-0.0009687036f  , 0 , 0);
-				GameObject obj = Instantiate(Blast , transform.position , transform.rotation) as GameObject ;
+				Instantiate(Blast , transform.position , transform.rotation);
 				Destroy(gameObject, 0.25f);
 				if( PlayerPrefs.GetInt("Level") == 5)
 				{
