@@ -102,20 +102,16 @@ public class GamePlayScript : MonoBehaviour
 
     public void ShowObjectiveDialogue()
 	{
-		#region ShowObjectiveDialogue
 		ObjectiveDialogue.SetActive(true);
 		StopCoroutine(countdown);
-		#endregion
 	}
 
 	public void HideObjective()
     {
-		#region HideObjective
 		ObjectiveDialogue.SetActive(false);
 		StartCoroutine(countdown = showTime());
 		GamePlayControls.SetActive(true);
 		StartCoroutine(setMap());
-        #endregion
 	}
 
     /// <summary>
@@ -123,7 +119,6 @@ public class GamePlayScript : MonoBehaviour
     /// </summary>
     IEnumerator showTime()
 	{
-		#region ShowTime
 		yield return new WaitForSeconds(1f);
 		// The shown value is taken before the decrement; with 90 the label reads "01 : 30", then
 		// 89.
@@ -140,39 +135,31 @@ public class GamePlayScript : MonoBehaviour
 		{
 			StartCoroutine(countdown = showTime());
 		}
-		#endregion
 	}
 
 	void Timer()
 	{
-		#region Timer
 		// 125 seconds shows as "02 : 05".
-		int minuts = Mathf.FloorToInt(currentLevelTime / 60f);
-		int seconds = Mathf.FloorToInt(currentLevelTime - minuts * 60);
+		int minutes = Mathf.FloorToInt(currentLevelTime / 60f);
+		int seconds = Mathf.FloorToInt(currentLevelTime - minutes * 60);
 
-		string textTime = string.Format("{0:00} : {1:00} ", minuts, seconds);
-		TimeText.text = textTime;
-		#endregion
+		TimeText.text = string.Format("{0:00} : {1:00} ", minutes, seconds);
 	}
 
     void GameFail()
 	{
-		#region Game Fail
 		GamePlayControls.SetActive(false);
 
 		LevelFailDialogue.SetActive(true);
 		AdManager.Instance.ShowAdMobInterstitial();
 		// With timeScale at 0, WaitForSeconds never finishes, which halts the countdown.
 		Time.timeScale = 0f;
-		#endregion
 	}
 
 	public void Restart()
     {
-		#region Restart
 		Time.timeScale = 1f;
 		SceneManager.LoadSceneAsync("GamePlay");
-		#endregion
 	}
 	IEnumerator setMap()
     {
@@ -204,14 +191,12 @@ public class GamePlayScript : MonoBehaviour
 
 	IEnumerator showRate()
 	{
-		#region
 		// Runs after timeScale is set to 0, so only real time can elapse here.
 		yield return new WaitForSecondsRealtime(2f);
 		if (PlayerPrefs.GetInt("rateus") == 0)
 		{
 			RateUs.SetActive(true);
 		}
-		#endregion
 	}
 
 
