@@ -49,10 +49,10 @@ public class AdManager : MonoBehaviour
         AppLovin.PreloadInterstitial();
         AppLovin.LoadRewardedInterstitial();
     }
-    public void LoadInterstial(int k)
+    public void LoadInterstial(int index)
     {
-        interstitial = new InterstitialAd(Admobeinter[k]);
-        print("Interstitial - " + Admobeinter[k]);
+        interstitial = new InterstitialAd(Admobeinter[index]);
+        print("Interstitial - " + Admobeinter[index]);
         AdRequest request = new AdRequest.Builder().Build();
         RegisterAdMobEvents();
         interstitial.LoadAd(request);
