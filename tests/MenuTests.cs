@@ -144,7 +144,7 @@ public class MenuTests : Play
 			Assert.Equal("true", PlayerPrefs.GetString("Buy" + car));
 			Assert.Equal(car, PlayerPrefs.GetInt("SelectCar"));
 			Assert.True(Shown("Car_" + car) && Shown("NextButton"));
-			Assert.False(Shown("RewardedDialog") || Shown("BuyBtn" + (car - 2)));
+			Assert.False(Shown("VideoBtn") || Shown("RewardedDialog") || Shown("BuyBtn" + (car - 2)));
 		}
 	}
 
